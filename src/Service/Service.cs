@@ -14,7 +14,7 @@ namespace Service {
 
         private ILogger _logger;
         private CompositeDisposable _disposables;
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
 
         public Service() { 
             InitializeComponent();
